@@ -1,0 +1,5 @@
+public enum AKRESULT {
+  AK_NotImplemented = 0,
+  AK_Success = 1,
+  AK_Fail = 2
+}

@@ -1,11 +1,65 @@
-// The start: registers the game's scenes with the engine stand-in and plays them from typed commands.
+// The start: registers the game's scenes with the engine stand-in, loads the first one (or the one named on
+// the command line) and plays from typed commands, one a line on standard input.
 using System;
+using System.Globalization;
+using System.Threading;
 using UnityEngine;
 
 public static class Program
 {
 	public static int Main(string[] args)
 	{
+		Scenes.Start(args.Length > 0 ? args[0] : null);
+		string scene = null, sky = null;
+		string line;
+		do
+		{
+			if (scene != Host.LoadedScene) Console.WriteLine("== scene: " + (scene = Host.LoadedScene));
+			if (RenderSettings.skybox != null && RenderSettings.skybox.name != sky) Console.WriteLine("== sky: " + (sky = RenderSettings.skybox.name));
+			foreach (Drawn d in Host.Screen) Console.WriteLine("  " + d);
+			Console.Out.Flush();
+			while ((line = Console.ReadLine()) != null && !Run(line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries)))
+				Console.WriteLine("error: cannot read '" + line.Trim() + "'; commands: key NAME, button NAME, axis NAME VALUE, mouse X Y, wait N");
+		} while (line != null);
+		Host.Quit();
 		return 0;
+	}
+
+	// Sets the input of one command and plays its frames; false when the command can't be read.
+	static bool Run(string[] w)
+	{
+		if (w.Length == 0) return false;
+		int frames = 1;
+		switch (w[0] + " " + (w.Length - 1))
+		{
+			case "key 1":
+				if (!Enum.TryParse(w[1], out KeyCode key) || !Enum.IsDefined(key)) return false;
+				Host.PressKey(key);
+				break;
+			case "button 1":
+				Host.PressButton(w[1]);
+				break;
+			case "axis 2":
+				if (!float.TryParse(w[2], NumberStyles.Float, CultureInfo.InvariantCulture, out float value)) return false;
+				Host.SetAxis(w[1], value);
+				break;
+			case "mouse 2":
+				if (!float.TryParse(w[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float x) ||
+					!float.TryParse(w[2], NumberStyles.Float, CultureInfo.InvariantCulture, out float y)) return false;
+				Host.SetMouse(x, y);
+				break;
+			case "wait 1":
+				if (!int.TryParse(w[1], out frames) || frames < 0) return false;
+				break;
+			default:
+				return false;
+		}
+		// Frames are played at the engine's pace, so that the webcam's threads see the time pass.
+		for (int i = 0; i < frames; i++)
+		{
+			Host.Step();
+			if (w[0] == "wait") Thread.Sleep((int)(Host.TimeStep * 1000));
+		}
+		return true;
 	}
 }

@@ -105,7 +105,7 @@ namespace UnityEngine
 		}
 		internal void Deactivated()
 		{
-			foreach (Component c in components.ToArray()) if (c is Behaviour b && b.enabled) Host.Send(c, "OnDisable");
+			foreach (Component c in components.ToArray()) if (c is Behaviour b && b.enabled && c.awoken) Host.Send(c, "OnDisable");
 		}
 
 		public static GameObject Find(string name)

@@ -1,0 +1,93 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Plays the example's scenes through the engine stand-in's host, and reads what the native libraries print.
+public abstract class GameTest : IDisposable
+{
+	[DllImport("libc.so.6")] static extern int dup(int fd);
+	[DllImport("libc.so.6")] static extern int dup2(int fd, int fd2);
+	[DllImport("libc.so.6")] static extern int close(int fd);
+	[DllImport("libc.so.6")] static extern int fflush(IntPtr stream);
+
+	readonly string outputPath = Path.GetTempFileName();
+	readonly FileStream output;
+	readonly int savedOutput;
+
+	protected GameTest()
+	{
+		// A new run: the options of a game just started.
+		Options.GetInstance().TwoPlayers = true;
+		output = new FileStream(outputPath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
+		fflush(IntPtr.Zero);
+		savedOutput = dup(1);
+		dup2((int)output.SafeFileHandle.DangerousGetHandle(), 1);
+	}
+
+	public void Dispose()
+	{
+		string[] errors = Host.Errors.ToArray();
+		Host.Quit();
+		fflush(IntPtr.Zero);
+		dup2(savedOutput, 1);
+		close(savedOutput);
+		output.Dispose();
+		File.Delete(outputPath);
+		Assert.Empty(errors);
+	}
+
+	// All that the native libraries printed since the test began.
+	protected string NativeOutput
+	{
+		get
+		{
+			fflush(IntPtr.Zero);
+			using (var reader = new StreamReader(new FileStream(outputPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+				return reader.ReadToEnd();
+		}
+	}
+
+	protected static void Wait(int frames) { Host.Step(frames); }
+	protected static void Key(KeyCode key) { Host.PressKey(key); Host.Step(); }
+	protected static void Button(string name) { Host.PressButton(name); Host.Step(); }
+	protected static void Axis(string name, float value) { Host.SetAxis(name, value); Host.Step(); }
+	protected static void Shoot(float x, float y, int weapon = 0)
+	{
+		Host.SetMouse(x, y);
+		Axis("Fire" + weapon, 1);
+		Axis("Fire" + weapon, 0);
+	}
+
+	protected static string[] Shown() { return Host.Screen.Select(d => d.Text ?? d.Texture).ToArray(); }
+	protected static T Find<T>(string name) where T : class { return GameObject.Find(name).GetComponent<T>(); }
+	protected static MoveController Player { get { return Find<MoveController>("Main Camera"); } }
+
+	// Enemies' screen positions seen from the combat stop.
+	protected const float Enemy1X = 773, Enemy2X = 1147, Enemy3X = 960, EnemyY = 540;
+
+	// The level's tutorial done: left cover, right cover (with the ammo dropped there), reload, recover.
+	protected static void PlayTutorial()
+	{
+		Scenes.Start(Scenes.Level);
+		Wait(100);
+		foreach (string side in new[] { "Left", "Right" })
+		{
+			Button(side);
+			Wait(60);
+			Button("NextWaypoint");
+			Wait(60);
+		}
+		Axis("Reload0", 1);
+		Wait(55);
+		Axis("Reload0", 0);
+		Button("Left");
+		Wait(80);
+		Button("NextWaypoint");
+		Wait(110);
+	}
+}

@@ -1,7 +1,6 @@
 // The start: registers the game's scenes with the engine stand-in, loads the first one (or the one named on
 // the command line) and plays from typed commands, one a line on standard input.
 using System;
-using System.Globalization;
 using System.Threading;
 using UnityEngine;
 
@@ -19,7 +18,7 @@ public static class Program
 			foreach (Drawn d in Host.Screen) Console.WriteLine("  " + d);
 			Console.Out.Flush();
 			while ((line = Console.ReadLine()) != null && !Run(line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries)))
-				Console.WriteLine("error: cannot read '" + line.Trim() + "'; commands: key NAME, button NAME, axis NAME VALUE, mouse X Y, wait N");
+				Console.WriteLine("error: cannot read '" + line.Trim() + "'; commands: key NAME, button NAME, axis NAME VALUE, mouse X Y, wait N, wiimote N connect|disconnect|press B|release B|ir X Y|roll DEGREES");
 		} while (line != null);
 		Host.Quit();
 		return 0;
@@ -40,19 +39,19 @@ public static class Program
 				Host.PressButton(w[1]);
 				break;
 			case "axis 2":
-				if (!float.TryParse(w[2], NumberStyles.Float, CultureInfo.InvariantCulture, out float value)) return false;
+				if (!Devices.Number(w[2], out float value)) return false;
 				Host.SetAxis(w[1], value);
 				break;
 			case "mouse 2":
-				if (!float.TryParse(w[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float x) ||
-					!float.TryParse(w[2], NumberStyles.Float, CultureInfo.InvariantCulture, out float y)) return false;
+				if (!Devices.Number(w[1], out float x) || !Devices.Number(w[2], out float y)) return false;
 				Host.SetMouse(x, y);
 				break;
 			case "wait 1":
 				if (!int.TryParse(w[1], out frames) || frames < 0) return false;
 				break;
 			default:
-				return false;
+				if (w[0] != "wiimote" || !Devices.Wiimote(w)) return false;
+				break;
 		}
 		// Frames are played at the engine's pace, so that the webcam's threads see the time pass.
 		for (int i = 0; i < frames; i++)

@@ -71,9 +71,14 @@ public abstract class GameTest : IDisposable
 	protected const float Enemy1X = 773, Enemy2X = 1147, Enemy3X = 960, EnemyY = 540;
 
 	// The level's tutorial done: left cover, right cover (with the ammo dropped there), reload, recover.
-	protected static void PlayTutorial()
+	// By default the level is started with the mouse, which reloads with its axis.
+	protected static void PlayTutorial(System.Action<bool> reload = null)
 	{
-		Scenes.Start(Scenes.Level);
+		if (reload == null)
+		{
+			Scenes.Start(Scenes.Level);
+			reload = down => Axis("Reload0", down ? 1 : 0);
+		}
 		Wait(100);
 		foreach (string side in new[] { "Left", "Right" })
 		{
@@ -82,9 +87,9 @@ public abstract class GameTest : IDisposable
 			Button("NextWaypoint");
 			Wait(60);
 		}
-		Axis("Reload0", 1);
+		reload(true);
 		Wait(55);
-		Axis("Reload0", 0);
+		reload(false);
 		Button("Left");
 		Wait(80);
 		Button("NextWaypoint");

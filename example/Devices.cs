@@ -10,6 +10,26 @@ public static class Devices
 	[DllImport("UniWii")] static extern bool device_point(int which, float x, float y);
 	[DllImport("UniWii")] static extern bool device_tilt(int which, float degrees);
 
+	[DllImport("cdll")] static extern void device_kinect_connect(bool on);
+	[DllImport("cdll")] static extern void device_kinect_skeleton(float x);
+	[DllImport("cdll")] static extern void device_kinect_hide();
+
+	// kinect connect | disconnect | skeleton X | none; false when it can't be read.
+	public static bool Kinect(string[] w)
+	{
+		switch (w[1] + " " + (w.Length - 2))
+		{
+			case "connect 0": device_kinect_connect(true); return true;
+			case "disconnect 0": device_kinect_connect(false); return true;
+			case "skeleton 1":
+				if (!Number(w[2], out float x)) return false;
+				device_kinect_skeleton(x);
+				return true;
+			case "none 0": device_kinect_hide(); return true;
+			default: return false;
+		}
+	}
+
 	// wiimote N connect | disconnect | press BUTTON | release BUTTON | ir X Y | roll DEGREES; false when it can't be read.
 	public static bool Wiimote(string[] w)
 	{

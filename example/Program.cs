@@ -18,7 +18,7 @@ public static class Program
 			foreach (Drawn d in Host.Screen) Console.WriteLine("  " + d);
 			Console.Out.Flush();
 			while ((line = Console.ReadLine()) != null && !Run(line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries)))
-				Console.WriteLine("error: cannot read '" + line.Trim() + "'; commands: key NAME, button NAME, axis NAME VALUE, mouse X Y, wait N, wiimote N connect|disconnect|press B|release B|ir X Y|roll DEGREES");
+				Console.WriteLine("error: cannot read '" + line.Trim() + "'; commands: key NAME, button NAME, axis NAME VALUE, mouse X Y, wait N, wiimote N connect|disconnect|press B|release B|ir X Y|roll DEGREES, kinect connect|disconnect|skeleton X|none");
 		} while (line != null);
 		Host.Quit();
 		return 0;
@@ -50,7 +50,7 @@ public static class Program
 				if (!int.TryParse(w[1], out frames) || frames < 0) return false;
 				break;
 			default:
-				if (w[0] != "wiimote" || !Devices.Wiimote(w)) return false;
+				if (w.Length < 2 || !(w[0] == "wiimote" ? Devices.Wiimote(w) : w[0] == "kinect" && Devices.Kinect(w))) return false;
 				break;
 		}
 		// Frames are played at the engine's pace, so that the webcam's threads see the time pass.

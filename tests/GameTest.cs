@@ -18,11 +18,16 @@ public abstract class GameTest : IDisposable
 	readonly string outputPath = Path.GetTempFileName();
 	readonly FileStream output;
 	readonly int savedOutput;
+	readonly TextWriter savedLog = Console.Error;
+
+	// The scripts' Debug output since the test began.
+	protected readonly StringWriter Log = new StringWriter();
 
 	protected GameTest()
 	{
 		// A new run: the options of a game just started.
 		Options.GetInstance().TwoPlayers = true;
+		Console.SetError(Log);
 		output = new FileStream(outputPath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
 		fflush(IntPtr.Zero);
 		savedOutput = dup(1);
@@ -33,6 +38,7 @@ public abstract class GameTest : IDisposable
 	{
 		string[] errors = Host.Errors.ToArray();
 		Host.Quit();
+		Console.SetError(savedLog);
 		fflush(IntPtr.Zero);
 		dup2(savedOutput, 1);
 		close(savedOutput);

@@ -278,14 +278,12 @@ public class LevelTests : GameTest
 	[Fact]
 	public void SmallPartsHideTheCursorTakeScreenshotsLogTheFrameRateAndFadeTheFlare()
 	{
-		var log = new StringWriter();
-		System.Console.SetError(log);
 		Scenes.Start(Scenes.Level);
 		Assert.False(Screen.showCursor);
 		Button("Impr");
 		Assert.Contains("texture Pistol", File.ReadAllText("screenshot0"));
 		File.Delete("screenshot0");
-		Assert.Contains("50", log.ToString().Split('\n'));
+		Assert.Contains("50", Log.ToString().Split('\n'));
 		Wait(73);
 		Assert.InRange(Find<LensFlare>("Lens flare").brightness, 0.49f, 0.51f);
 		Wait(80);

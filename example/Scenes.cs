@@ -85,9 +85,7 @@ public static class Scenes
 		video.filename = "cover.avi";
 		video.ratioForMove = 0.05f;
 		video.timeBeforeCovered = 100;
-		video.objectDetectors = new List<ObjectDetector> {
-			new ObjectDetector { start = true, cascadeFile = "/usr/share/opencv4/haarcascades/haarcascade_frontalface_default.xml", TimeBeforeCover = 1000, TimeBeforeUncover = 1000 }
-		};
+		video.objectDetectors = new List<ObjectDetector>();
 
 		var keep = new GameObject("Persistent");
 		keep.AddComponent<Impr>();

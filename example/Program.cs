@@ -9,13 +9,18 @@ public static class Program
 	public static int Main(string[] args)
 	{
 		Scenes.Start(args.Length > 0 ? args[0] : null);
-		string scene = null, sky = null;
+		string scene = null;
 		string line;
 		do
 		{
 			if (scene != Host.LoadedScene) Console.WriteLine("== scene: " + (scene = Host.LoadedScene));
-			if (RenderSettings.skybox != null && RenderSettings.skybox.name != sky) Console.WriteLine("== sky: " + (sky = RenderSettings.skybox.name));
 			foreach (Drawn d in Host.Screen) Console.WriteLine("  " + d);
+			Material sky = RenderSettings.skybox;
+			if (sky != null)
+			{
+				Matrix4x4 turn = sky.GetMatrix("_Rotation");
+				Console.WriteLine("  sky \"" + sky.name + "\" " + sky.mainTexture.name + ", turned " + (int)(Math.Atan2(turn[1, 0], turn[0, 0]) * 180 / Math.PI) + " degrees");
+			}
 			Console.Out.Flush();
 			while ((line = Console.ReadLine()) != null && !Run(line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries)))
 				Console.WriteLine("error: cannot read '" + line.Trim() + "'; commands: key NAME, button NAME, axis NAME VALUE, mouse X Y, wait N, wiimote N connect|disconnect|press B|release B|ir X Y|roll DEGREES, kinect connect|disconnect|skeleton X|none");

@@ -226,6 +226,7 @@ public static class Scenes
 
 		var level = new GameObject("Level");
 		level.AddComponent<Action>().ciel = T("sky", 1024, 1024);
+		level.AddComponent<TextureList>().textureList = Frames("decal", 2, 256, 256);
 		Child("Ground", level, new Vector3(0, -2, 20)).AddComponent<MeshRenderer>();
 		var loot = new List<MunitionsLoot>();
 		foreach (string weapon in new[] { "Pistol", "Automatic", "Shotgun" })

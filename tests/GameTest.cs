@@ -36,7 +36,6 @@ public abstract class GameTest : IDisposable
 
 	public void Dispose()
 	{
-		string[] errors = Host.Errors.ToArray();
 		Host.Quit();
 		Console.SetError(savedLog);
 		fflush(IntPtr.Zero);
@@ -44,7 +43,8 @@ public abstract class GameTest : IDisposable
 		close(savedOutput);
 		output.Dispose();
 		File.Delete(outputPath);
-		Assert.Empty(errors);
+		// No script threw.
+		Assert.DoesNotContain("Exception", Log.ToString());
 	}
 
 	// All that the native libraries printed since the test began.

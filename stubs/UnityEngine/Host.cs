@@ -17,7 +17,6 @@ namespace UnityEngine
 		static readonly List<string> buttons = new List<string>();
 
 		public const float TimeStep = 0.02f;
-		public static readonly List<string> Errors = new List<string>();
 		public static IReadOnlyList<Drawn> Screen { get { return GUI.screen; } }
 		public static string LoadedScene { get { return Application.loadedLevelName; } }
 
@@ -26,7 +25,7 @@ namespace UnityEngine
 		// Forgets every object, the time and the input: a new run.
 		public static void Reset()
 		{
-			objects.Clear(); pendingDestroy.Clear(); keys.Clear(); buttons.Clear(); Errors.Clear(); GUI.screen.Clear();
+			objects.Clear(); pendingDestroy.Clear(); keys.Clear(); buttons.Clear(); GUI.screen.Clear();
 			Input.axes.Clear();
 			Input.mousePosition = Vector3.zero;
 			pendingLoad = null;
@@ -165,7 +164,7 @@ namespace UnityEngine
 			}
 			catch (TargetInvocationException e)
 			{
-				Errors.Add(e.InnerException.ToString());
+				// As in the engine, the script's exception is logged and the frame goes on.
 				Debug.LogError(e.InnerException);
 			}
 			return true;

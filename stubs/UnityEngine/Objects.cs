@@ -268,7 +268,6 @@ namespace UnityEngine
 		Color[] pixels;
 		public Texture2D(int width, int height) { this.width = width; this.height = height; pixels = new Color[width * height]; }
 		public void SetPixel(int x, int y, Color color) { pixels[y * width + x] = color; }
-		public Color GetPixel(int x, int y) { return pixels[y * width + x]; }
 		public void Apply() { }
 	}
 
@@ -303,7 +302,6 @@ namespace UnityEngine
 	public class AnimationState
 	{
 		public float speed = 1, length;
-		public string name;
 	}
 
 	public class Animation : Behaviour
@@ -313,7 +311,7 @@ namespace UnityEngine
 		AnimationState current;
 		float start;
 
-		public void AddClip(string name, float length) { clips[name] = new AnimationState { name = name, length = length }; }
+		public void AddClip(string name, float length) { clips[name] = new AnimationState { length = length }; }
 		public AnimationState this[string name] { get { return clips[name]; } }
 
 		public bool Play(string name, PlayMode mode)
@@ -343,7 +341,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum PlayMode { StopSameLayer, StopAll }
+	public enum PlayMode { StopAll }
 
 	public class Camera : Behaviour
 	{

@@ -33,7 +33,7 @@ namespace UnityEngine
 		public static float GetAxis(string axisName) { return axes.TryGetValue(axisName, out float v) ? v : 0; }
 	}
 
-	public enum EventType { MouseDown = 0, MouseUp = 1, KeyDown = 4, KeyUp = 5, Repaint = 7, Layout = 8 }
+	public enum EventType { KeyDown = 4, KeyUp = 5, Repaint = 7 }
 
 	public class Event
 	{

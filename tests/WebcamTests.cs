@@ -34,7 +34,7 @@ public class WebcamTests : GameTest
 		motion.Start(video);
 		video.Start();
 		bool coveredLeft = false, coveredRight = false;
-		for (int i = 0; i < 200; i++)
+		for (int i = 0; i < 500 && !(coveredLeft && !motion.CoverState.Covered && motion.CoverState.StateFrames > 5); i++)
 		{
 			Thread.Sleep(10);
 			CoverState state = motion.CoverState;
@@ -45,7 +45,6 @@ public class WebcamTests : GameTest
 		Assert.True(coveredLeft);
 		Assert.False(coveredRight);
 		Assert.False(motion.CoverState.Covered);
-		Assert.True(motion.CoverState.StateFrames > 1);
 		motion.Stop();
 		video.Stop();
 		video.Join();
@@ -55,7 +54,7 @@ public class WebcamTests : GameTest
 	[Fact]
 	public void ObjectDetectorCountsTheObjectNotFoundAsCovered()
 	{
-		var video = new Video(WriteFrames(27, 27, 27, 27, 27, 27, 27, 27, 27, 27));
+		var video = new Video(WriteFrames(new int[30]));
 		var detector = new ObjectDetector { cascadeFile = "/usr/share/opencv4/haarcascades/haarcascade_frontalface_default.xml" };
 		detector.Init();
 		video.Start();

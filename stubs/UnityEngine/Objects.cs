@@ -266,8 +266,9 @@ namespace UnityEngine
 	public class Texture2D : Texture
 	{
 		Color[] pixels;
-		public Texture2D(int width, int height) { this.width = width; this.height = height; pixels = new Color[width * height]; }
-		public void SetPixel(int x, int y, Color color) { pixels[y * width + x] = color; }
+		public Texture2D(int width, int height) { this.width = width; this.height = height; }
+		// The pixels are held only once one is set: the scenes' full-screen placeholders never are.
+		public void SetPixel(int x, int y, Color color) { (pixels = pixels ?? new Color[width * height])[y * width + x] = color; }
 		public void Apply() { }
 	}
 

@@ -23,19 +23,23 @@ public static class Program
 			}
 			Console.Out.Flush();
 			while ((line = Console.ReadLine()) != null && !Run(line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries)))
-				Console.WriteLine("error: cannot read '" + line.Trim() + "'; commands: key NAME, button NAME, axis NAME VALUE, mouse X Y, wait N, wiimote N connect|disconnect|press B|release B|ir X Y|roll DEGREES, kinect connect|disconnect|skeleton X|none");
+				Console.WriteLine("error: cannot read '" + line.Trim() + "'; commands: load SCENE, key NAME, button NAME, axis NAME VALUE, mouse X Y, wait N, wiimote N connect|disconnect|press B|release B|ir X Y|roll DEGREES, kinect connect|disconnect|skeleton X|none");
 		} while (line != null);
 		Host.Quit();
 		return 0;
 	}
 
 	// Sets the input of one command and plays its frames; false when the command can't be read.
-	static bool Run(string[] w)
+	public static bool Run(string[] w)
 	{
 		if (w.Length == 0) return false;
 		int frames = 1;
 		switch (w[0] + " " + (w.Length - 1))
 		{
+			case "load 1":
+				if (!Host.HasScene(w[1])) return false;
+				Application.LoadLevel(w[1]);
+				break;
 			case "key 1":
 				if (!Enum.TryParse(w[1], out KeyCode key) || !Enum.IsDefined(key)) return false;
 				Host.PressKey(key);

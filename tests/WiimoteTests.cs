@@ -26,7 +26,7 @@ public class WiimoteTests : GameTest
 		for (int i = 0; i < remotes; i++) Remote(i + " connect");
 		Key(KeyCode.Alpha2);
 		Key(KeyCode.Space);
-		if (scene != "TitleScreen") Host.Load(scene);
+		if (scene != "TitleScreen") Assert.True(Program.Run(new[] { "load", scene }));
 		Wait(1);
 	}
 

@@ -21,6 +21,7 @@ namespace UnityEngine
 		public static string LoadedScene { get { return Application.loadedLevelName; } }
 
 		public static void RegisterScene(string name, System.Action build) { scenes[name] = build; }
+		public static bool HasScene(string name) { return scenes.ContainsKey(name); }
 
 		// Forgets every object, the time and the input: a new run.
 		public static void Reset()

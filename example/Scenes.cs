@@ -78,7 +78,8 @@ public static class Scenes
 		go.AddComponent<KinectPositionController>().enabled = false;
 		var webcam = go.AddComponent<WebcamPositionController>();
 		webcam.enabled = false;
-		webcam.objectDetectors = new List<ObjectDetector>();
+		webcam.objectDetectors = new List<ObjectDetector> { new ObjectDetector {
+			start = true, cascadeFile = "/usr/share/opencv4/haarcascades/haarcascade_frontalface_default.xml", TimeBeforeCover = 500, TimeBeforeUncover = 200 } };
 		var video = go.AddComponent<WebcamPositionController>();
 		video.enabled = false;
 		video.useFile = true;

@@ -196,7 +196,7 @@ public static class Scenes
 		return enemy;
 	}
 
-	// The level: the tutorial stop, a combat stop with two waves, a path stop, an animation stop, then the end.
+	// The level: the tutorial stop, a combat stop with two waves, a path stop turned to the right, an animation stop, then the end.
 	static void BuildLevel()
 	{
 		var camera = new GameObject("Main Camera");
@@ -259,6 +259,7 @@ public static class Scenes
 		};
 
 		var path = Child("Path", level, new Vector3(0, 0, 30)).AddComponent<PathWaypoint>();
+		path.transform.rotation = Quaternion.Euler(0, 90, 0);
 		path.ambiance = "Play_ambiance";
 		combat.nextWaypoint = path;
 		var anim = Child("Cutscene", level, new Vector3(0, 0, 40)).AddComponent<AnimWaypoint>();

@@ -192,14 +192,14 @@ class AkSoundEnginePINVOKE {
   public static extern uint AkExternalSourceInfo_idCodec_get(HandleRef jarg1);
 
   /// <summary>
-  /// The setter passes a UTF-16 string through LPWStr, while the getter below has no MarshalAs and
-  /// uses the default return marshalling.
+  /// The setter passes a UTF-16 string through LPWStr. The getter below returns the native wide
+  /// string as it is, still owned by the native side: read it with Marshal.PtrToStringUni.
   /// </summary>
   [DllImport("AkSoundEngine", EntryPoint="CSharp_AkExternalSourceInfo_szFile_set")]
   public static extern void AkExternalSourceInfo_szFile_set(HandleRef jarg1, [MarshalAs(UnmanagedType.LPWStr)] string jarg2);
 
   [DllImport("AkSoundEngine", EntryPoint="CSharp_AkExternalSourceInfo_szFile_get")]
-  public static extern string AkExternalSourceInfo_szFile_get(HandleRef jarg1);
+  public static extern IntPtr AkExternalSourceInfo_szFile_get(HandleRef jarg1);
 
   [DllImport("AkSoundEngine", EntryPoint="CSharp_AkExternalSourceInfo_pInMemory_set")]
   public static extern void AkExternalSourceInfo_pInMemory_set(HandleRef jarg1, IntPtr jarg2);

@@ -63,8 +63,12 @@ public class WebcamPositionController : PositionController
 	
 	private void OnDisable()
 	{
-		video.Stop();
-		video.Join();
+		// On quit the engine disables the controller after OnApplicationQuit has stopped and dropped the video.
+		if( video!=null )
+		{
+			video.Stop();
+			video.Join();
+		}
 	}
 	
 	// Update is called once per frame

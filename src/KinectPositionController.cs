@@ -66,9 +66,9 @@ public class KinectPositionController : PositionController
 	
 	public override Position GetPosition()
 	{
-		// Up to 3 units without a skeleton still counts as uncovered, so short tracking dropouts
-		// don't trigger cover.
-		if( KinectTimeWithoutSkeleton() <= 3 )
+		// Up to timeWithoutSkeletonBeforeCover ms without a skeleton still counts as uncovered, so
+		// short tracking dropouts don't trigger cover.
+		if( KinectTimeWithoutSkeleton() <= timeWithoutSkeletonBeforeCover )
 		{
 			return Position.UNCOVERED;
 		}

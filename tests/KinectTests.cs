@@ -46,13 +46,16 @@ public class KinectTests : GameTest
 		Sensor("skeleton 0.4");
 		Wait(1);
 		Assert.Equal(PositionController.Position.UNCOVERED, Kinect.GetPosition());
+		// A dropout of up to timeWithoutSkeletonBeforeCover (100 ms; a frame is 33 ms) is not a cover.
 		Sensor("none");
+		Wait(3);
+		Assert.Equal(PositionController.Position.UNCOVERED, Kinect.GetPosition());
 		Wait(1);
 		Assert.Equal(PositionController.Position.COVER_RIGHT, Kinect.GetPosition());
 		Sensor("skeleton -0.4");
 		Wait(1);
 		Sensor("none");
-		Wait(3);
+		Wait(4);
 		Assert.Equal(PositionController.Position.COVER_LEFT, Kinect.GetPosition());
 	}
 }

@@ -299,8 +299,8 @@ public abstract class Weapon : MonoBehaviour {
 	
 	public void AddAmmoToStock() {
 		ammoStock += ammoStockAdd;
-		// Cap compares stock plus clip rounds, but the stock alone is set to the maximum.
-		if(ammoStock+ammo > ammoMaxStock)
+		// The stock counts clips, so it alone is capped at the maximum; the rounds in the clip don't count.
+		if(ammoStock > ammoMaxStock)
 			ammoStock = ammoMaxStock;
 	}
 	

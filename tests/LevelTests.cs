@@ -176,6 +176,12 @@ public class LevelTests : GameTest
 		Assert.Equal(6, pistol.ammo);
 		Assert.Equal(3, pistol.ammoStock);
 		Assert.Equal(3, Find<Weapon>("Pistol player 2").ammoStock);
+		// A pickup adds clips to the stock, up to the maximum, whatever the clip holds.
+		pistol.AddAmmoToStock();
+		Assert.Equal(5, pistol.ammoStock);
+		pistol.ammoStock = 9;
+		pistol.AddAmmoToStock();
+		Assert.Equal(10, pistol.ammoStock);
 	}
 
 	[Fact]

@@ -385,14 +385,14 @@ public abstract class Weapon : MonoBehaviour {
 				deltaShootList[i]=delta;
 				
 				// Markers stay while firing continues and are removed 0.2 s after their shot once
-				// fire stops. Removal by value while iterating forward can remove a matching
-				// earlier entry and skips the next index.
+				// fire stops; the next marker then stands at index i.
 				if(Time.time>timeShoot+0.2 && wasShooting==false)
 				{
-					positionShootList.Remove(shootPosition);
-					deltaShootList.Remove(delta);
-					timeHasShootList.Remove(timeShoot);
-					textureShootList.Remove(shootTexture);	
+					positionShootList.RemoveAt(i);
+					deltaShootList.RemoveAt(i);
+					timeHasShootList.RemoveAt(i);
+					textureShootList.RemoveAt(i);	
+					i--;
 				}
 				
 			}	

@@ -364,8 +364,8 @@ public abstract class Weapon : MonoBehaviour {
 				float timeShoot=timeHasShootList[i];
 				Texture shootTexture=textureShootList[i];
 				
-				// Marker base size.
-				int dynSizeTexture = sizeTexture * 1920/Screen.width;
+				// Marker base size, scaled with screen width.
+				int dynSizeTexture = sizeTexture * Screen.width/1920;
 				
 				delta+=Time.deltaTime;	
 				

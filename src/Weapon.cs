@@ -136,11 +136,11 @@ public abstract class Weapon : MonoBehaviour {
 
 	void Awake ()
 	{
-		// Second-player weapons remove themselves in one-player games; the stock is still added
-		// below.
+		// Second-player weapons remove themselves in one-player games, adding no stock.
 		if(isSecondWeapon && !Options.GetInstance().TwoPlayers)
 			Destroy(this);
-		ammoStock += ammoStartStock;
+		else
+			ammoStock += ammoStartStock;
 	}
 
 	// Use this for initialization

@@ -93,7 +93,9 @@ public class Action : MonoBehaviour {
 			}
 		}
 		
-		cielMat = new Material("Shader \"Rotating Texture\" {Properties { _MainTex (\"Base\", 2D) = \"white\" {} }SubShader {    Pass {        Material { Diffuse (1,1,1,0) Ambient (1,1,1,0) }        Lighting On        SetTexture [_MainTex] {            matrix [_Rotation]            combine texture * primary double, texture        }    }}}");
+		// One sky material and shader serve every toggle.
+		if (cielMat == null)
+			cielMat = new Material("Shader \"Rotating Texture\" {Properties { _MainTex (\"Base\", 2D) = \"white\" {} }SubShader {    Pass {        Material { Diffuse (1,1,1,0) Ambient (1,1,1,0) }        Lighting On        SetTexture [_MainTex] {            matrix [_Rotation]            combine texture * primary double, texture        }    }}}");
 		kcactif = true;
 		cielMat.mainTexture = ciel;
 		RenderSettings.skybox = cielMat;

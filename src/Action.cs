@@ -14,7 +14,7 @@ public class Action : MonoBehaviour {
 	/// <summary>
 	/// Gives every material a random solid color using a fresh 1x1 texture.
 	/// </summary>
-	void Do(MeshRenderer mr)
+	void Recolor(MeshRenderer mr)
 	{
 		for (int i = 0; i < mr.materials.Length; i++) {
 			Texture2D tex = new Texture2D(1, 1);
@@ -27,14 +27,14 @@ public class Action : MonoBehaviour {
 	/// Recolors children before the object itself; renderers that are not MeshRenderers throw on
 	/// the cast and are skipped.
 	/// </summary>
-	void Do(GameObject go)
+	void Recolor(GameObject go)
 	{
 		for (int j = 0; j < go.transform.childCount; j++) {
-			Do (go.transform.GetChild(j).gameObject);
+			Recolor (go.transform.GetChild(j).gameObject);
 		}
 		if (go.renderer != null) {
 			try {
-				Do((MeshRenderer)go.renderer);
+				Recolor((MeshRenderer)go.renderer);
 			}
 			catch (System.Exception) {
 				
@@ -80,7 +80,7 @@ public class Action : MonoBehaviour {
 	void RainbowDash () {
 		MeshRenderer[] mr = GetComponentsInChildren<MeshRenderer>();
 		foreach (MeshRenderer mri in mr) {
-			Do (mri);
+			Recolor (mri);
 		}
 		// Enemies are inactive until their wave starts, so the renderer search above misses them
 		// and they are recolored through the waypoint lists.
@@ -88,7 +88,7 @@ public class Action : MonoBehaviour {
 		foreach (SceneWaypoint wpi in wp) {
 			foreach (EnnemyList eli in wpi.ennemis) {
 				foreach (GameObject goi in eli.ennemis) {
-					Do (goi);
+					Recolor (goi);
 				}
 			}
 		}

@@ -45,7 +45,7 @@ public class IA : MonoBehaviour
     private bool anim1played;
     private bool anim2played;
     private bool anim3played;
-    private bool mortPlayer;
+    private bool mortPlayed;
     private bool isDead;
     private bool armement1played;
     public Transform prefab;
@@ -178,7 +178,7 @@ public class IA : MonoBehaviour
         bool isCovered = !shootOnCover && moveController.IsCover();
 
         // The death branches run every frame after ReceiveShoot. Visibility is reapplied each
-        // time, Mort starts once through mortPlayer, and the object deactivates on the first frame
+        // time, Mort starts once through mortPlayed, and the object deactivates on the first frame
         // with no animation playing.
         if(isDead && nothingProbability == 0.75f) {
             foreach(Transform c in transform) {
@@ -213,8 +213,8 @@ public class IA : MonoBehaviour
 
             }
 
-            if(!mortPlayer) {
-                mortPlayer = true;
+            if(!mortPlayed) {
+                mortPlayed = true;
                 animation.Play("Mort", PlayMode.StopAll);
             }
 
@@ -261,8 +261,8 @@ public class IA : MonoBehaviour
 
             }
 
-            if(!mortPlayer) {
-                mortPlayer = true;
+            if(!mortPlayed) {
+                mortPlayed = true;
                 animation.Play("Mort", PlayMode.StopAll);
             }
 

@@ -197,8 +197,8 @@ public class WiimoteWeaponController : WeaponController {
 	/// maps the calibrated left..right span onto 0..Screen.width. With left -1, right 1 and width
 	/// 1920, newX 0 gives 960.
 	/// </summary>
-	int GetWiimoteScreenX(int _wiimote) {
-		int wiimote = wiimotes_id[_wiimote];
+	int GetWiimoteScreenX(int id) {
+		int wiimote = wiimotes_id[id];
 		float x = wiimote_getIrX(wiimote);
 		float y = wiimote_getIrY(wiimote);
 		float angle = Mathf.PI / 180f * wiimote_getRoll(wiimote);
@@ -208,8 +208,8 @@ public class WiimoteWeaponController : WeaponController {
 		CalibragePosition v = wiimotes_calibrage[wiimote];
 		return (int) ((newX - v.left) / (v.right - v.left) * Screen.width);
 	}
-	int GetWiimoteScreenY(int _wiimote) {
-		int wiimote = wiimotes_id[_wiimote];
+	int GetWiimoteScreenY(int id) {
+		int wiimote = wiimotes_id[id];
 		float x = wiimote_getIrX(wiimote);
 		float y = wiimote_getIrY(wiimote);
 		float angle = Mathf.PI / 180f * wiimote_getRoll(wiimote);

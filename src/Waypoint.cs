@@ -37,7 +37,7 @@ public abstract class Waypoint : MonoBehaviour
 		}
 	}
 	// Permet de savoir si le waypoint fait office de cover ou d'une
-	// configuration de la cam√©ra.
+	// configuration de la caméra.
 	// Le moveController a besoin de cette information
 	public abstract bool IsCover();
 }

@@ -9,7 +9,7 @@ public class Pistolet : Weapon {
 
 	protected override void Shoot (Vector3 position)
 	{
-		float dimension = (float)Screen.width;
+		float dimension = Screen.width;
 		// Random angle and radius; radius is a percentage of screen width. Uniform radius clusters
 		// hits toward the centre.
 		float angle = Random.Range (0f, 2f*Mathf.PI);

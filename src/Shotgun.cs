@@ -14,7 +14,7 @@ public class Shotgun : Weapon {
 
 	protected override void Shoot (Vector3 position)
 	{
-		float dimension = (float)Screen.width;
+		float dimension = Screen.width;
 		// Integer Random.Range excludes the top, hence +1 to include maxShoots.
 		int numShoots = UnityEngine.Random.Range(minShoots, maxShoots+1);
 		Vector3 pos2 = position;

@@ -11,7 +11,6 @@ public class TutoWayPoint : Waypoint
 	private bool cacheAdroite;
 	private bool hasReloaded;
 	private bool hasRecovered;
-	private float timeToTuto;
 	public GUIStyle hudStyle;
 	public Cover leftCover;
 	public Cover rightCover;
@@ -47,10 +46,9 @@ public class TutoWayPoint : Waypoint
 
 	void Update ()
 	{
-		timeToTuto = Time.time;
 		// Time.time counts from game start, so input is ignored during the first two seconds of
 		// play, not two seconds after this waypoint.
-		if (timeToTuto > 2) {
+		if (Time.time > 2) {
 			if (cacheAgauche && cacheAdroite && !hasReloaded) {
 				// Reloading is detected indirectly: any enabled weapon holding ammo counts as
 				// reloaded.
